@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.AI;
+using Create;
+using Core;
+using Random = UnityEngine.Random;
+
+public class EnemyStickman : EnemyBase {
+    [SerializeField] private NavMeshAgent _agent;
+    [SerializeField] private float _playerRadiusShoot;
+    private float _shootTimer;
+    
+    [SerializeField] private Animation _characterAnimationTop;
+    
+    private const string ShootAnimation = "Shoot";
+    private const string RunAnimation = "Run";
+    private const string IdleAnimation = "Idle";
+    private const string JumpStartAnimation = "JumpStart";
+
+    private System.Action _updateAction;
+    [SerializeField] private FirearmType _weapon;
+    [SerializeField] private StickmanWeaponsView _weaponsView;
+    [SerializeField] private bool _canSeeTarget;
+    private float _targetCheckTimer;
+    [SerializeField] private StickmanSounds _sounds;
+    [SerializeField] private Transform _weaponDropPos;
+    [SerializeField] private Transform _enemyHitZone;
+    private bool _initialized;
+
+    [SerializeField] private Animator _friendSpeechAnimator;
+    private float _speechTimer;
+
+    public Dictionary<FirearmType, LocalizedText> WeaponsAnimationDictionary;
+    [SerializeField] private Renderer _headRenderer;
+
+    /// <summary>
+    /// Runs once per instance; later calls return early. Sounds are initialized only when assigned.
+    /// </summary>
+    private void Setup() {
+        if (this._initialized)
+        {
+            return;
+        }
+        this._initialized = true;
+        this._weaponsView.Init(_weapon);
+        if (this._canSeeTarget) {
+            this.CheckTarget();
+        }
+        if (this._sounds != null) {
+            this._sounds.Init();
+        }
+    }
+
+    private void TryShoot() {
+        // No shot is fired when the assigned resource is NoneWeapon or reports itself unavailable.
+        if (this.LANKGKFGENM.ResourceType == FirearmType.NoneWeapon || !this.LANKGKFGENM.IsAvialable()) {
+            return;
+        }
+        if (this.GGPHDGBIBKA) {
+            return;
+        }
+        this.Shoot();
+    }
+
+    private void HandleIdle() {
+         
+    }
+
+
+    public string DisplayName {
+        get {
+            return EHHBLDCFIDC.HMLIEAHKNMA;
+        }
+    }
+    public override void OnUpdate() {
+        base.OnUpdate();
+        
+    }
+
+    private void CheckTarget() {
+    }
+
+    private void Shoot() {
+    }
+    
+
+    public override void OnSetAlert(bool alert) {
+        return;
+    }
+
+    /// <summary>
+    /// Only thrown-weapon hits deal damage; every other hit is ignored.
+    /// </summary>
+    public override void OnGetDamage(bool fromThrownWeapon) {
+        if (!fromThrownWeapon)
+        {
+            return;
+        }
+        // The key is the prefix plus the integer value of ThrowWeapon. ES3.Load without a default
+        // throws when the key is absent.
+        float playersThrowWeaponDamage =
+            ES3.Load<float>(AGHAPLONDLP.GJEMJIIIEJE + ((int)FirearmType.ThrowWeapon).ToString());
+
+        var totalDamage = playersThrowWeaponDamage;
+        // The cast truncates toward zero, so a stored 7.9 removes 7 health.
+        this.OLEFFOBOHJD -= (int)totalDamage;
+        if (!this.IJJFNEGAPLL()) {
+            this.AEGCHLFJNAE();
+        }
+    }
+
+    public void ShootStop() {
+    }
+
+    public override void CreateRagdoll() {
+    }
+
+    private void UpdateView() {
+    }
+
+    public void OnPlayersFriendlySpeech() {
+        if (this._friendSpeechAnimator != null) {
+            this._friendSpeechAnimator.SetTrigger("Run");
+        }
+    }
+
+    private void Revive() {
+    }
+
+    private void RestoreHealth() {
+        this.OLEFFOBOHJD = this.FBDJPKAOMGF;
+    }
+
+    private void ResetState() {
+        this.MMJAGKFGINL = false;
+        this.RestoreHealth();
+        this.CCHOEIMIOLH.SetActive(true);
+        this.BIPCJJPAECA = ((value) => {
+        });
+        this.ASOPLJIIKOO = 0f;
+        this._usedMedikits = 0;
+    }
+
+    private void UpdateAnimation() {
+    }
+
+    private void UpdateWeapon() {
+    }
+
+    /// <summary>
+    /// Paired with DisableHitZone, which sets the sounds back to visible.
+    /// </summary>
+    public override void OnDisableOverride() {
+        if (_sounds != null)
+            _sounds.SetEnemyVisible(false);
+    }
+
+    public void PauseFiring() {
+        
+    }
+
+    /// <summary>
+    /// With the default action this calls LDLFCPAIFDK twice per tick, once here and once inside
+    /// DefaultUpdate.
+    /// </summary>
+    private void LateTick() {
+        this.LDLFCPAIFDK();
+        this._updateAction();
+    }
+
+    /// <summary>
+    /// Puts back the default action, replacing any action assigned since.
+    /// </summary>
+    public override void OnReset() {
+        _updateAction = this.DefaultUpdate;
+    }
+
+    private void DefaultUpdate() {
+        this.LDLFCPAIFDK();
+    }
+
+    /// <summary>
+    /// Assigned here so LateTick never invokes a null delegate before OnReset.
+    /// </summary>
+    public EnemyStickman()
+    {
+        this._updateAction = this.DefaultUpdate;
+    }
+    /// <summary>
+    /// The agent is enabled before the checks, so it stays enabled even on an early return.
+    /// </summary>
+    private void MoveToTarget() {
+        _agent.enabled = true;
+        if (this.JBLNACHLNGB == null && this._target == null || this._target != null && this._target.IsDead())
+        {
+            return;
+        }
+        // A destination is set only while this flag is true. ResumeChase and EnableHitZone set it;
+        // DisableHitZone and ResetState clear it.
+        if (this.MMJAGKFGINL)
+        {
+            this._agent.isStopped = false;
+            // Prefers _target and falls back to JBLNACHLNGB when _target is null.
+            this._agent.destination = this._target?.transform.position ?? this.JBLNACHLNGB.transform.position;
+            this._characterAnimationTop.Play("Run");
+        }
+    }
+    
+    public override void OnDie(bool instant) {
+    }
+
+    private void Init() {
+        // Rifle and Minigun share one entry. Types not listed here are absent, so the indexer
+        // throws for them.
+        this.WeaponsAnimationDictionary = new Dictionary<FirearmType, LocalizedText>() {
+            {
+                FirearmType.NoneWeapon,
+                LocalizedText.AMCFOGPBNEF
+            },
+            {
+                FirearmType.RifleWeapon,
+                LocalizedText.KPOLOEOJHLE
+            },
+            {
+                FirearmType.GrenadeWeapon,
+                LocalizedText.JCLMOIAPLIG
+            },
+            {
+                FirearmType.MinigunWeapon,
+                LocalizedText.KPOLOEOJHLE
+            }
+        };
+        
+    }
+
+    private void AttackTarget() {
+        if (this._target.IsDead() && this.JBLNACHLNGB == null)
+        {
+            return;
+        }
+        if (this.CFKJLKCLMIK)
+        {
+            return;
+        }
+        StartCoroutine(this.PJHICJFNKKB(this._target != null, this._target));
+    }
+
+    private void StopMoving() {
+        
+    }
+
+    private void ResumeChase() {
+        if (!this.CFKJLKCLMIK) {
+            this.MMJAGKFGINL = true;
+            AMCFOGPBNEF();
+            this.DOMIKPLFPBO();
+        }
+    }
+
+    public void EnableHitZone() {
+        this.MMJAGKFGINL = true;
+        AMCFOGPBNEF();
+    }
+
+    public void DisableHitZone() {
+        // The object is reactivated before its state and sounds are updated.
+        if (!base.gameObject.activeSelf) {
+            base.gameObject.SetActive(true);
+        }
+        EJGNHDOCHNB(ANIGLJCMGDK.GAIELOCCAPJ);
+        MMJAGKFGINL = false;
+        ANIUFDOPBFH();
+        if (_sounds != null)
+            _sounds.SetEnemyVisible(true);
+    }
+
+    private bool IsBusy() {
+        return this.APNOHKODOAM;
+    }
+
+    public string GetLabel() {
+        return DEGBJHFFPFC.KKLGLHBLEHN;
+    }
+
+    public override void OnStart() {
+        base.OnStart();
+        this._weaponDropPos.localPosition = Vector3.zero;
+        EJGNHDOCHNB(AKNGINCGMJF.EJCLIEMAFCK);
+    }
+
+    private void Deactivate() {
+        _agent.enabled = false;
+        this.PIJKCMGDGEF = false;
+        this.JACGNLPNKJP = false;
+        this.LBKDOLKFAKE = false;
+        this.FRJICPBDLON.GetComponent<Collider>().enabled = false;
+        this.JJHJMMMPNOK = ACPGJHNFKFI.LLLHIMGJPEA;
+        this.CJELNAGBIGF = CHPGEMDEODP.BIGPPMJDPDL;
+        this.JBKHEJCJFPN = null;
+        this.AKAACCINIDN = 15000f;
+        JGFGKNKAEJC(true);
+    }
+}
