@@ -144,6 +144,14 @@ public class EnemyBase : MonoBehaviour
     {
     }
 
+    public virtual void OnSetAlert(bool alert)
+    {
+    }
+
+    public virtual void OnReset()
+    {
+    }
+
     public virtual void CreateRagdoll()
     {
     }

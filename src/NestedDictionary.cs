@@ -4,7 +4,8 @@ public class NestedDictionary<TOuterKey, TInnerKey, TValue> : Dictionary<TOuterK
 {
 	public bool HasNestedEntry(TOuterKey outerKey, TInnerKey innerKey)
 	{
-		return false;
+		Dictionary<TInnerKey, TValue> inner;
+		return this.TryGetValue(outerKey, out inner) && inner.ContainsKey(innerKey);
 	}
 
 	/// <summary>
@@ -14,7 +15,13 @@ public class NestedDictionary<TOuterKey, TInnerKey, TValue> : Dictionary<TOuterK
 	{
 		get
 		{
-			return null;
+			Dictionary<TInnerKey, TValue> inner;
+			if (!this.TryGetValue(key, out inner))
+			{
+				inner = new Dictionary<TInnerKey, TValue>();
+				this.Add(key, inner);
+			}
+			return inner;
 		}
 	}
 }

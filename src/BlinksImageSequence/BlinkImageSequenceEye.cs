@@ -1,0 +1,7 @@
+namespace BlinksImageSequence
+{
+	[System.Serializable]
+	public class BlinkImageSequenceEye
+	{
+	}
+}
