@@ -34,6 +34,24 @@ public class EnemyStickman : EnemyBase {
     public Dictionary<FirearmType, LocalizedText> WeaponsAnimationDictionary;
     [SerializeField] private Renderer _headRenderer;
 
+    [SerializeField] private int FBDJPKAOMGF;
+    private int OLEFFOBOHJD;
+    private bool MMJAGKFGINL;
+    private bool CFKJLKCLMIK;
+    private bool GGPHDGBIBKA;
+    private bool APNOHKODOAM;
+    private bool PIJKCMGDGEF;
+    private bool JACGNLPNKJP;
+    private bool LBKDOLKFAKE;
+    [SerializeField] private GameObject CCHOEIMIOLH;
+    private Action<float> BIPCJJPAECA;
+    private float ASOPLJIIKOO;
+    private int _usedMedikits;
+    private ACPGJHNFKFI JJHJMMMPNOK;
+    private CHPGEMDEODP CJELNAGBIGF;
+    private Transform JBKHEJCJFPN;
+    private float AKAACCINIDN;
+
     /// <summary>
     /// Runs once per instance; later calls return early. Sounds are initialized only when assigned.
     /// </summary>
@@ -50,11 +68,12 @@ public class EnemyStickman : EnemyBase {
         if (this._sounds != null) {
             this._sounds.Init();
         }
+        this.Init();
     }
 
     private void TryShoot() {
         // No shot is fired when the assigned resource is NoneWeapon or reports itself unavailable.
-        if (this.LANKGKFGENM.ResourceType == FirearmType.NoneWeapon || !this.LANKGKFGENM.IsAvialable()) {
+        if (this._weaponsView.ResourceType == FirearmType.NoneWeapon || !this._weaponsView.IsAvialable()) {
             return;
         }
         if (this.GGPHDGBIBKA) {
@@ -75,13 +94,15 @@ public class EnemyStickman : EnemyBase {
     }
     public override void OnUpdate() {
         base.OnUpdate();
-        
+        this.Setup();
+        this.LateTick();
     }
 
     private void CheckTarget() {
     }
 
     private void Shoot() {
+        this._characterAnimationTop.Play(ShootAnimation);
     }
     
 
@@ -174,6 +195,7 @@ public class EnemyStickman : EnemyBase {
     /// </summary>
     public override void OnReset() {
         _updateAction = this.DefaultUpdate;
+        this.ResetState();
     }
 
     private void DefaultUpdate() {
@@ -192,7 +214,7 @@ public class EnemyStickman : EnemyBase {
     /// </summary>
     private void MoveToTarget() {
         _agent.enabled = true;
-        if (this.JBLNACHLNGB == null && this._target == null || this._target != null && this._target.IsDead())
+        if (this._targetEnemyBase == null && this._target == null || this._target != null && this._target.IsDead())
         {
             return;
         }
@@ -202,12 +224,13 @@ public class EnemyStickman : EnemyBase {
         {
             this._agent.isStopped = false;
             // Prefers _target and falls back to JBLNACHLNGB when _target is null.
-            this._agent.destination = this._target?.transform.position ?? this.JBLNACHLNGB.transform.position;
+            this._agent.destination = this._target?.transform.position ?? this._targetEnemyBase.transform.position;
             this._characterAnimationTop.Play("Run");
         }
     }
     
     public override void OnDie(bool instant) {
+        this.Deactivate();
     }
 
     private void Init() {
@@ -235,7 +258,7 @@ public class EnemyStickman : EnemyBase {
     }
 
     private void AttackTarget() {
-        if (this._target.IsDead() && this.JBLNACHLNGB == null)
+        if (this._target.IsDead() && this._targetEnemyBase == null)
         {
             return;
         }
@@ -247,20 +270,20 @@ public class EnemyStickman : EnemyBase {
     }
 
     private void StopMoving() {
-        
+        this._agent.isStopped = true;
     }
 
     private void ResumeChase() {
         if (!this.CFKJLKCLMIK) {
             this.MMJAGKFGINL = true;
-            AMCFOGPBNEF();
+            MoveToTarget();
             this.DOMIKPLFPBO();
         }
     }
 
     public void EnableHitZone() {
         this.MMJAGKFGINL = true;
-        AMCFOGPBNEF();
+        MoveToTarget();
     }
 
     public void DisableHitZone() {
@@ -270,7 +293,7 @@ public class EnemyStickman : EnemyBase {
         }
         EJGNHDOCHNB(ANIGLJCMGDK.GAIELOCCAPJ);
         MMJAGKFGINL = false;
-        ANIUFDOPBFH();
+        StopMoving();
         if (_sounds != null)
             _sounds.SetEnemyVisible(true);
     }
@@ -294,11 +317,57 @@ public class EnemyStickman : EnemyBase {
         this.PIJKCMGDGEF = false;
         this.JACGNLPNKJP = false;
         this.LBKDOLKFAKE = false;
-        this.FRJICPBDLON.GetComponent<Collider>().enabled = false;
+        this._enemyHitZone.GetComponent<Collider>().enabled = false;
         this.JJHJMMMPNOK = ACPGJHNFKFI.LLLHIMGJPEA;
         this.CJELNAGBIGF = CHPGEMDEODP.BIGPPMJDPDL;
         this.JBKHEJCJFPN = null;
         this.AKAACCINIDN = 15000f;
         JGFGKNKAEJC(true);
+    }
+
+    private void JGFGKNKAEJC(bool dead) {
+        this._isDead = dead;
+    }
+
+    /// <summary>
+    /// Alive while health is above zero.
+    /// </summary>
+    private bool IJJFNEGAPLL() {
+        return this.OLEFFOBOHJD > 0;
+    }
+
+    private void AEGCHLFJNAE() {
+        this.OnDie(false);
+    }
+
+    /// <summary>
+    /// The frame's step: chase, then attack, until dead.
+    /// </summary>
+    private void LDLFCPAIFDK() {
+        if (this._isDead) {
+            return;
+        }
+        this.MoveToTarget();
+        this.AttackTarget();
+    }
+
+    /// <summary>
+    /// The attack: one shot, then the chase resumes a frame later.
+    /// </summary>
+    private System.Collections.IEnumerator PJHICJFNKKB(bool hasTarget, Transform target) {
+        this.CFKJLKCLMIK = true;
+        this.TryShoot();
+        yield return null;
+        this.CFKJLKCLMIK = false;
+        this.ResumeChase();
+    }
+
+    private void DOMIKPLFPBO() {
+    }
+
+    private void EJGNHDOCHNB(ANIGLJCMGDK state) {
+    }
+
+    private void EJGNHDOCHNB(AKNGINCGMJF state) {
     }
 }

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace Core
+{
+	public static class TransformExtensions
+	{
+		/// <summary>
+		/// No transform counts as dead; an enemy is dead once its dead flag is set (read through
+		/// IsTargetInRange, EnemyBase's only public reader of it); anything else is alive.
+		/// </summary>
+		public static bool IsDead(this Transform transform)
+		{
+			if (transform == null)
+			{
+				return true;
+			}
+			EnemyBase enemy = transform.GetComponent<EnemyBase>();
+			return enemy != null && enemy.IsTargetInRange;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Create
+{
+	/// <summary>
+	/// Hidden text entries, kept opaque.
+	/// </summary>
+	public enum LocalizedText
+	{
+		AMCFOGPBNEF,
+		KPOLOEOJHLE,
+		JCLMOIAPLIG
+	}
+}
