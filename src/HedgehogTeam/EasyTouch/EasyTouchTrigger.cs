@@ -44,7 +44,7 @@ namespace HedgehogTeam.EasyTouch
                 // or this object. Unrestricted ones pass only when redirected or gameObject is
                 // set. In every case gameObject must equal the picked object, so a receiver owned
                 // by one object fires only for touches on that object.
-                if (easyTouchReceiver.enable && easyTouchReceiver.eventName == gestureType && easyTouchReceiver.triggerType == TriggerKind.Object3D && (((!easyTouchReceiver.otherReceiver || (easyTouchReceiver.otherReceiver && (easyTouchReceiver.gameObject == null || easyTouchReceiver.gameObject == base.gameObject))) && easyTouchReceiver.restricted) || ((easyTouchReceiver.otherReceiver || (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject != null)) && !easyTouchReceiver.restricted)) && easyTouchReceiver.gameObject == data.pickedObject)
+                if (easyTouchReceiver.enable && easyTouchReceiver.eventName == gestureType && easyTouchReceiver.triggerType == TriggerKind.Object3D && (((!easyTouchReceiver.otherReceiver || (easyTouchReceiver.otherReceiver && (easyTouchReceiver.gameObject == null || easyTouchReceiver.gameObject == base.gameObject))) && easyTouchReceiver.restricted) || ((easyTouchReceiver.otherReceiver || (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject != null)) && !easyTouchReceiver.restricted)) && easyTouchReceiver.gameObject == data.PickedObject)
                 {
                     this.SendToReceiver(easyTouchReceiver, data);
                 }
@@ -216,6 +216,35 @@ namespace HedgehogTeam.EasyTouch
                 this.TriggerObjectReceivers(GestureType.SwipeStart, data);
             }
         }
+
+		/// <summary>
+		/// The value that the receiver's parameter names; null for None, or with no touch data.
+		/// </summary>
+		private object GetParameterValue(EasyTouchReceiver receiver, TouchData data){
+			if (data == null)
+			{
+				return null;
+			}
+			switch (receiver.parameter)
+			{
+				case ReceiverParameter.Gesture: return data;
+				case ReceiverParameter.Finger_Id: return data.FingerIndex;
+				case ReceiverParameter.Touch_Count: return data.TouchCount;
+				case ReceiverParameter.Start_Position: return data.StartPosition;
+				case ReceiverParameter.Position: return data.Position;
+				case ReceiverParameter.Delta_Position: return data.DeltaPosition;
+				case ReceiverParameter.Swipe_Type: return data.Swipe;
+				case ReceiverParameter.Swipe_Length: return data.Distance;
+				case ReceiverParameter.Swipe_Vector: return data.swipeVector;
+				case ReceiverParameter.Delta_Pinch: return data.deltaPinch;
+				case ReceiverParameter.Twist_Anlge: return data.twistAngle;
+				case ReceiverParameter.ActionTime: return data.Duration;
+				case ReceiverParameter.DeltaTime: return data.DeltaTime;
+				case ReceiverParameter.PickedObject: return data.PickedObject;
+				case ReceiverParameter.PickedUIElement: return data.pickedUIElement;
+			}
+			return null;
+		}
 
 		private EasyTouchReceiver FindReceiverByName(string triggerName){
             // Returns the first match, or null when none, so duplicate names are tolerated here.
