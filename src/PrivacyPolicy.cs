@@ -87,6 +87,8 @@ public class PrivacyPolicy : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
+		Instance = this;
+		this.UpdateStartPolicyUI();
 	}
 
 	public void ShowRegionPrompt()
@@ -115,6 +117,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void ShowSelectTeam()
 	{
+		this._selectTeamUI.SetActive(true);
 	}
 
 	public void OpenPolicyUI()
@@ -127,34 +130,64 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void ShowStartPolicy()
 	{
+		this._startPolicy.SetActive(true);
+		this._startPolicyArrowA.SetActive(true);
+		this._startPolicyArrowB.SetActive(true);
+		this.DisableAcceptButton();
 	}
 
 	public void HideStartPolicy()
 	{
+		this._startPolicy.SetActive(false);
+		this._startPolicyArrowA.SetActive(false);
+		this._startPolicyArrowB.SetActive(false);
 	}
 
 	public void UpdateStartPolicyUI()
 	{
+		if (this.IsStartPolicyAccepted())
+		{
+			this.HideStartPolicy();
+			this.ShowSelectTeam();
+		}
+		else
+		{
+			this.ShowStartPolicy();
+		}
 	}
 
 	public void EnableAcceptButton()
 	{
+		this._acceptStartPolicyButton.interactable = true;
+		this._acceptStartPolicyButtonCanvasGroup.alpha = 1f;
 	}
 
 	public void DisableAcceptButton()
 	{
+		this._acceptStartPolicyButton.interactable = false;
+		this._acceptStartPolicyButtonCanvasGroup.alpha = 0.5f;
 	}
 
 	public void OnStartToggleChanged()
 	{
+		if (this._startPolicyToggle.isOn)
+		{
+			this.EnableAcceptButton();
+		}
+		else
+		{
+			this.DisableAcceptButton();
+		}
 	}
 
 	public void OnOptOutToggleChanged()
 	{
+		PlayerPrefs.SetInt(OptOutToggleKey, this._optOutToggle.isOn ? 1 : 0);
 	}
 
 	public void OnButtonLinks()
 	{
+		this._policyLinks.SetActive(true);
 	}
 
 	public void ShowBanner()
@@ -168,7 +201,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool HasAcceptedPolicy()
 	{
-		return default(bool);
+		return TempAgreedPolicy || PlayerPrefs.GetInt(AgreedPolicyKey, 0) == 1;
 	}
 
 	public void OnAcceptClicked()
@@ -185,6 +218,9 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public static void ResetAllPolicyFlags()
 	{
+		AgreePolicyReset();
+		PlayerPrefs.DeleteKey(AgreedStartPolicyKey);
+		PlayerPrefs.DeleteKey(OptOutToggleKey);
 	}
 
 	public void ShowOptOutPanel()
@@ -241,7 +277,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool IsOptedOut()
 	{
-		return default(bool);
+		return PlayerPrefs.GetInt(OptOutToggleKey, 0) == 1;
 	}
 
 	public void ShowOptOutPrompt()
@@ -254,7 +290,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool IsUIActive()
 	{
-		return default(bool);
+		return this._UI.activeSelf;
 	}
 
 	public void ShowPolicyPanel()
@@ -304,6 +340,8 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public static void AgreePolicyReset()
 	{
+		PlayerPrefs.DeleteKey(AgreedPolicyKey);
+		TempAgreedPolicy = false;
 	}
 
 	public void ShowAgreeButton()
@@ -324,6 +362,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void OpenPolicyBannerGUI()
 	{
+		this._UIBanner.SetActive(true);
 	}
 
 	public void ShowBannerTimer()
@@ -360,6 +399,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void ActivatePolicyGUI()
 	{
+		this._UI.SetActive(true);
 	}
 
 	public void ButtonGooglePrivacyPolicy()
@@ -381,11 +421,14 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void OnClickAcceptStartPolicy()
 	{
+		PlayerPrefs.SetInt(AgreedStartPolicyKey, 1);
+		this.HideStartPolicy();
+		this.ShowSelectTeam();
 	}
 
 	public bool IsStartPolicyAccepted()
 	{
-		return default(bool);
+		return PlayerPrefs.GetInt(AgreedStartPolicyKey, 0) == 1;
 	}
 
 	public void ShowAcceptedMessage()
@@ -410,6 +453,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void ClosePolicyBannerGUI()
 	{
+		this._UIBanner.SetActive(false);
 	}
 
 	public void ShowBannerNotice()
@@ -418,10 +462,13 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public void ClosePolicyGUI()
 	{
+		this._UI.SetActive(false);
 	}
 
 	public void AgreePolicy()
 	{
+		PlayerPrefs.SetInt(AgreedPolicyKey, 1);
+		TempAgreedPolicy = true;
 	}
 
 	public void ButtonFlurryPrivacyPolicy()
