@@ -223,7 +223,7 @@ public class EnemyStickman : EnemyBase {
         if (this.MMJAGKFGINL)
         {
             this._agent.isStopped = false;
-            // Prefers _target and falls back to JBLNACHLNGB when _target is null.
+            // Prefers _target and falls back to _targetEnemyBase when _target is null.
             this._agent.destination = this._target?.transform.position ?? this._targetEnemyBase.transform.position;
             this._characterAnimationTop.Play("Run");
         }
