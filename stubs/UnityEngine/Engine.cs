@@ -269,7 +269,7 @@ namespace UnityEngine
 
         private static List<MonoBehaviour> Live()
         {
-            return objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+            return Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.enabled).ToList();
         }
     }
 
