@@ -140,7 +140,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Deactivating calls OnDisable on the enabled scripts and stops their coroutines;
+        /// Deactivating stops every script's coroutines and calls OnDisable on the enabled ones;
         /// activating calls OnEnable.
         /// </summary>
         public void SetActive(bool value)
@@ -150,10 +150,16 @@ namespace UnityEngine
                 return;
             }
             this._active = value;
-            foreach (MonoBehaviour behaviour in this.components.OfType<MonoBehaviour>().Where(b => b.enabled).ToList())
+            foreach (MonoBehaviour behaviour in this.components.OfType<MonoBehaviour>().ToList())
             {
-                behaviour.coroutines.Clear();
-                Host.Message(behaviour, value ? "OnEnable" : "OnDisable");
+                if (!value)
+                {
+                    behaviour.coroutines.Clear();
+                }
+                if (behaviour.enabled)
+                {
+                    Host.Message(behaviour, value ? "OnEnable" : "OnDisable");
+                }
             }
         }
 
