@@ -25,6 +25,10 @@ public class EnemyBase : MonoBehaviour
 
     protected bool _isDead;
 
+    protected float _moveSpeed;
+
+    protected float _attackRange;
+
     public void SetHitPoints(float value)
     {
         this._lastHitTime = value;
@@ -40,7 +44,7 @@ public class EnemyBase : MonoBehaviour
 
     public void SetMoveSpeed(float value)
     {
-        this.SetMinDetectDist(value);
+        this._moveSpeed = value;
     }
 
     public virtual void OnSpawn()
@@ -48,6 +52,14 @@ public class EnemyBase : MonoBehaviour
     }
 
     public bool IsTargetInRange
+    {
+        get
+        {
+            return this._target != null && Vector3.Distance(base.transform.position, this._target.position) <= this._attackRange;
+        }
+    }
+
+    public bool IsDead
     {
         get
         {
@@ -129,7 +141,7 @@ public class EnemyBase : MonoBehaviour
 
     public void SetAttackRange(float value)
     {
-        this.SetMinDetectDist(value);
+        this._attackRange = value;
     }
 
     public virtual void OnDie(bool flag)

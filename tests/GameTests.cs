@@ -69,6 +69,22 @@ public class GameTests
     }
 
     [Fact]
+    public void EnemyBaseMeasuresItsTargetAgainstTheAttackRangeAndKeepsItsDetectDistance()
+    {
+        EnemyBase enemy = new GameObject().AddComponent<EnemyBase>();
+        Transform target = new GameObject().transform;
+        Host.Set(enemy, "_target", target);
+        enemy.SetMinDetectDist(9f);
+        enemy.SetMoveSpeed(3f);
+        enemy.SetAttackRange(2f);
+        Assert.Equal(9f, enemy._minDetectDist);
+        target.position = new Vector3(1f, 0f, 1f);
+        Assert.True(enemy.IsTargetInRange);
+        target.position = new Vector3(2f, 0f, 1f);
+        Assert.False(enemy.IsTargetInRange);
+    }
+
+    [Fact]
     public void NestedDictionaryFindsNestedEntriesAndAddsMissingOuterKeys()
     {
         NestedDictionary<string, int, string> names = new NestedDictionary<string, int, string>();

@@ -5,8 +5,8 @@ namespace Core
 	public static class TransformExtensions
 	{
 		/// <summary>
-		/// No transform counts as dead; an enemy is dead once its dead flag is set (read through
-		/// IsTargetInRange, EnemyBase's only public reader of it); anything else is alive.
+		/// No transform counts as dead; an enemy is dead once its dead flag is set; anything else
+		/// is alive.
 		/// </summary>
 		public static bool IsDead(this Transform transform)
 		{
@@ -15,7 +15,7 @@ namespace Core
 				return true;
 			}
 			EnemyBase enemy = transform.GetComponent<EnemyBase>();
-			return enemy != null && enemy.IsTargetInRange;
+			return enemy != null && enemy.IsDead;
 		}
 	}
 }

@@ -37,6 +37,11 @@ namespace UnityEngine
             this.z = z;
         }
 
+        public static float Distance(Vector3 a, Vector3 b)
+        {
+            return (float)System.Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
+        }
+
         public override string ToString()
         {
             return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", this.x, this.y, this.z);
