@@ -7,7 +7,7 @@ namespace HedgehogTeam.EasyTouch
 {
     public class EasyTouch
     {
-        public enum DGNCCJINFJC { Tap, SimpleTap, DoubleTap, Swipe, SwipeStart, TouchDown, TouchUp, Drag, DragStart, DragEnd, Pinch }
+        public enum DGNCCJINFJC { Tap, SimpleTap, DoubleTap, Swipe, SwipeStart, TouchDown, TouchUp, Drag, DragStart, DragEnd, Pinch, Twist, TapStart }
 
         public enum GestureDirection { }
 

@@ -50,10 +50,17 @@ public class EasyTouchTriggerTests
         redirected.parameter = EasyTouchTrigger.ReceiverParameter.Finger_Id;
         this.Add(GestureType.Tap, EasyTouchTrigger.TriggerKind.UI, this.owner).enable = false;
         this.Add(GestureType.DoubleTap, EasyTouchTrigger.TriggerKind.UI, this.owner);
+        EasyTouchTrigger.EasyTouchReceiver tapStart = this.Add(GestureType.TapStart, EasyTouchTrigger.TriggerKind.UI, this.cube);
+        tapStart.parameter = EasyTouchTrigger.ReceiverParameter.Touch_Count;
+        EasyTouchTrigger.EasyTouchReceiver namedTapStart = this.Add(GestureType.TapStart, EasyTouchTrigger.TriggerKind.UI, this.owner);
+        namedTapStart.name = "TapStart";
+        namedTapStart.enable = false;
 
         EasyTouch.On_Tap(new TouchData { Position = new Vector2(3f, 4f), FingerIndex = 2 });
+        EasyTouch.On_TapStart(new TouchData { TouchCount = 1 });
+        EasyTouch.On_Twist(new TouchData { PickedObject = this.owner });
         Assert.Equal(new object[] { new Vector2(3f, 4f) }, this.ownerReceiver.got);
-        Assert.Equal(new object[] { 2 }, this.cubeReceiver.got);
+        Assert.Equal(new object[] { 2, 1 }, this.cubeReceiver.got);
 
         this.trigger.enabled = false;
         EasyTouch.On_Tap?.Invoke(new TouchData());
@@ -66,6 +73,7 @@ public class EasyTouchTriggerTests
         this.Add(GestureType.Pinch, EasyTouchTrigger.TriggerKind.Object3D, this.cube).parameter = EasyTouchTrigger.ReceiverParameter.Delta_Pinch;
         this.Add(GestureType.DragEnd, EasyTouchTrigger.TriggerKind.Object3D, this.cube).parameter = EasyTouchTrigger.ReceiverParameter.PickedObject;
         this.Add(GestureType.SwipeStart, EasyTouchTrigger.TriggerKind.Object3D, this.cube).parameter = EasyTouchTrigger.ReceiverParameter.None;
+        this.Add(GestureType.Twist, EasyTouchTrigger.TriggerKind.Object3D, this.cube).parameter = EasyTouchTrigger.ReceiverParameter.Twist_Anlge;
 
         EasyTouch.On_Pinch(new TouchData { PickedObject = this.owner, deltaPinch = 0.5f });
         Assert.Empty(this.cubeReceiver.got);
@@ -73,7 +81,8 @@ public class EasyTouchTriggerTests
         EasyTouch.On_DragEnd(new TouchData { PickedObject = this.cube });
         EasyTouch.On_SwipeStart(new TouchData { PickedObject = this.cube });
         EasyTouch.On_Swipe(new TouchData { PickedObject = this.cube });
-        Assert.Equal(new object[] { 0.5f, this.cube, null, null }, this.cubeReceiver.got);
+        EasyTouch.On_Twist(new TouchData { PickedObject = this.cube, twistAngle = 30f });
+        Assert.Equal(new object[] { 0.5f, this.cube, null, 30f }, this.cubeReceiver.got);
     }
 
     [Fact]
@@ -92,6 +101,7 @@ public class EasyTouchTriggerTests
     {
         this.trigger.receivers = null;
         this.trigger.AddTrigger(GestureType.Pinch);
+        this.trigger.AddTrigger(GestureType.Tap);
         EasyTouchTrigger.EasyTouchReceiver added = this.trigger.receivers[0];
         Assert.Same(this.owner, added.gameObject);
         Assert.True(this.trigger.GetTriggerEnable("receiver name"));

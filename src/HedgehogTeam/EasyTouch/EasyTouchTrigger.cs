@@ -158,10 +158,9 @@ namespace HedgehogTeam.EasyTouch
 
         #region Monobehaviour callback
 		private EasyTouchReceiver GetReceiverByName(string triggerName){
-            // SingleOrDefault throws InvalidOperationException when two receivers share the name.
-            // Receivers made by AddTrigger all start as "receiver name", so two unrenamed ones
-            // break SetTriggerEnable and GetTriggerEnable.
-            return this.receivers.SingleOrDefault((EasyTouchReceiver receiver) => (string.Compare(receiver.name, triggerName) == 0));
+            // Receivers made by AddTrigger all start as "receiver name"; the first one with the
+            // name is used.
+            return this.receivers.FirstOrDefault((EasyTouchReceiver receiver) => (string.Compare(receiver.name, triggerName) == 0));
 		}
 
 		private void RelaySimpleTap(TouchData data)
@@ -171,7 +170,7 @@ namespace HedgehogTeam.EasyTouch
 
 		private void RelaySwipe(TouchData data)
         {
-            this.TriggerSwipeStart(data);
+            this.TriggerObjectReceivers(GestureType.Swipe, data);
         }
 
 		/// <summary>
@@ -282,9 +281,7 @@ namespace HedgehogTeam.EasyTouch
             EasyTouch.On_Drag -= this.HandleDrag;
             EasyTouch.On_DragStart -= this.HandleDragStart;
             EasyTouch.On_Pinch -= this.HandlePinch;
-            // Twist events are wired to the UI Tap dispatch, so a twist fires UI receivers set for
-            // Tap.
-            EasyTouch.On_Twist -= this.TriggerUITap;
+            EasyTouch.On_Twist -= this.HandleTwist;
             EasyTouch.On_SwipeStart -= this.TriggerSwipeStart;
             EasyTouch.On_SimpleTap -= this.RelaySimpleTap;
             EasyTouch.On_Swipe -= this.RelaySwipe;
@@ -303,12 +300,12 @@ namespace HedgehogTeam.EasyTouch
             EasyTouch.On_Drag += this.HandleDrag;
             EasyTouch.On_DragStart += this.HandleDragStart;
             EasyTouch.On_Pinch += this.HandlePinch;
-            EasyTouch.On_Twist += this.TriggerUITap;
+            EasyTouch.On_Twist += this.HandleTwist;
             EasyTouch.On_SwipeStart += this.TriggerSwipeStart;
             // SimpleTap has two handlers: UI SimpleTap receivers, then UI Tap receivers through
             // RelaySimpleTap.
             EasyTouch.On_SimpleTap += this.RelaySimpleTap;
-            // Each Swipe event also fires Object3D SwipeStart receivers through RelaySwipe.
+            // Each Swipe event also fires Object3D Swipe receivers through RelaySwipe.
             EasyTouch.On_Swipe += this.RelaySwipe;
             EasyTouch.On_DragEnd += this.HandleDragEnd;
             // DragEnd has two handlers. The second acts only when the event data reports Tap.
@@ -348,13 +345,13 @@ namespace HedgehogTeam.EasyTouch
 
         private void HandleTapStart(TouchData data)
         {
-            // Looked up by receiver name rather than gesture type, and the enable flag and
-            // triggerType are not checked.
-            EasyTouchReceiver easyTouchReceiver = this.FindReceiverByName("TapStart");
-
-            if (easyTouchReceiver != null)
+            // triggerType is not checked.
+            foreach (EasyTouchReceiver easyTouchReceiver in this.receivers)
             {
-                this.SendToReceiver(easyTouchReceiver, data);
+                if (easyTouchReceiver.enable && easyTouchReceiver.eventName == GestureType.TapStart)
+                {
+                    this.SendToReceiver(easyTouchReceiver, data);
+                }
             }
         }
 
@@ -579,6 +576,11 @@ namespace HedgehogTeam.EasyTouch
 		{
 			this.ReleaseReceiverReferences();
 		}
+
+        private void HandleTwist(TouchData data)
+        {
+            this.TriggerObjectReceivers(GestureType.Twist, data);
+        }
 
         private void HandlePinch(TouchData data)
         {
