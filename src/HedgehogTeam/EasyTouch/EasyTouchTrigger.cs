@@ -160,7 +160,7 @@ namespace HedgehogTeam.EasyTouch
 		private EasyTouchReceiver GetReceiverByName(string triggerName){
             // Receivers made by AddTrigger all start as "receiver name"; the first one with the
             // name is used.
-            return this.receivers.FirstOrDefault((EasyTouchReceiver receiver) => (string.Compare(receiver.name, triggerName) == 0));
+            return this.FindReceiverByName(triggerName);
 		}
 
 		private void RelaySimpleTap(TouchData data)
