@@ -62,13 +62,13 @@ public static class Program
         while (!body.transform.IsDead())
         {
             stickman.GetDamage(1f, true);
-            Console.WriteLine("thrown hit: health " + Host.Get<int>(stickman, "OLEFFOBOHJD"));
+            Console.WriteLine("thrown hit: health " + Host.Get<int>(stickman, "_health"));
         }
         top.played.Clear();
         Host.Frame(0.1f);
         Console.WriteLine("dead: agent enabled " + agent.enabled + ", hit zone enabled " + hitCollider.enabled + ", clips after " + top.played.Count);
         stickman.OnReset();
-        Console.WriteLine("reset: health " + Host.Get<int>(stickman, "OLEFFOBOHJD"));
+        Console.WriteLine("reset: health " + Host.Get<int>(stickman, "_health"));
 
         // A touch trigger on a button sends it a tap, and a pinch to the cube it picks.
         GameObject button = new GameObject("Button");

@@ -35,11 +35,11 @@ public class EnemyStickman : EnemyBase {
     [SerializeField] private Renderer _headRenderer;
 
     [SerializeField] private int FBDJPKAOMGF;
-    private int OLEFFOBOHJD;
-    private bool MMJAGKFGINL;
-    private bool CFKJLKCLMIK;
+    private int _health;
+    private bool _isChasing;
+    private bool _isAttacking;
     private bool GGPHDGBIBKA;
-    private bool APNOHKODOAM;
+    private bool _isBusy;
     private bool PIJKCMGDGEF;
     private bool JACGNLPNKJP;
     private bool LBKDOLKFAKE;
@@ -123,11 +123,10 @@ public class EnemyStickman : EnemyBase {
         float playersThrowWeaponDamage =
             ES3.Load<float>(AGHAPLONDLP.GJEMJIIIEJE + ((int)FirearmType.ThrowWeapon).ToString());
 
-        var totalDamage = playersThrowWeaponDamage;
         // The cast truncates toward zero, so a stored 7.9 removes 7 health.
-        this.OLEFFOBOHJD -= (int)totalDamage;
-        if (!this.IJJFNEGAPLL()) {
-            this.AEGCHLFJNAE();
+        this._health -= (int)playersThrowWeaponDamage;
+        if (!this.IsAlive()) {
+            this.Die();
         }
     }
 
@@ -150,11 +149,11 @@ public class EnemyStickman : EnemyBase {
     }
 
     private void RestoreHealth() {
-        this.OLEFFOBOHJD = this.FBDJPKAOMGF;
+        this._health = this.FBDJPKAOMGF;
     }
 
     private void ResetState() {
-        this.MMJAGKFGINL = false;
+        this._isChasing = false;
         this.RestoreHealth();
         this.CCHOEIMIOLH.SetActive(true);
         this.BIPCJJPAECA = ((value) => {
@@ -182,11 +181,11 @@ public class EnemyStickman : EnemyBase {
     }
 
     /// <summary>
-    /// With the default action this calls LDLFCPAIFDK twice per tick, once here and once inside
+    /// With the default action this calls ChaseAndAttack twice per tick, once here and once inside
     /// DefaultUpdate.
     /// </summary>
     private void LateTick() {
-        this.LDLFCPAIFDK();
+        this.ChaseAndAttack();
         this._updateAction();
     }
 
@@ -199,7 +198,7 @@ public class EnemyStickman : EnemyBase {
     }
 
     private void DefaultUpdate() {
-        this.LDLFCPAIFDK();
+        this.ChaseAndAttack();
     }
 
     /// <summary>
@@ -220,12 +219,12 @@ public class EnemyStickman : EnemyBase {
         }
         // A destination is set only while this flag is true. ResumeChase and EnableHitZone set it;
         // DisableHitZone and ResetState clear it.
-        if (this.MMJAGKFGINL)
+        if (this._isChasing)
         {
             this._agent.isStopped = false;
             // Prefers _target and falls back to _targetEnemyBase when _target is null.
             this._agent.destination = this._target?.transform.position ?? this._targetEnemyBase.transform.position;
-            this._characterAnimationTop.Play("Run");
+            this._characterAnimationTop.Play(RunAnimation);
         }
     }
     
@@ -262,11 +261,11 @@ public class EnemyStickman : EnemyBase {
         {
             return;
         }
-        if (this.CFKJLKCLMIK)
+        if (this._isAttacking)
         {
             return;
         }
-        StartCoroutine(this.PJHICJFNKKB(this._target != null, this._target));
+        StartCoroutine(this.AttackRoutine(this._target != null, this._target));
     }
 
     private void StopMoving() {
@@ -274,15 +273,15 @@ public class EnemyStickman : EnemyBase {
     }
 
     private void ResumeChase() {
-        if (!this.CFKJLKCLMIK) {
-            this.MMJAGKFGINL = true;
+        if (!this._isAttacking) {
+            this._isChasing = true;
             MoveToTarget();
             this.DOMIKPLFPBO();
         }
     }
 
     public void EnableHitZone() {
-        this.MMJAGKFGINL = true;
+        this._isChasing = true;
         MoveToTarget();
     }
 
@@ -292,14 +291,14 @@ public class EnemyStickman : EnemyBase {
             base.gameObject.SetActive(true);
         }
         EJGNHDOCHNB(ANIGLJCMGDK.GAIELOCCAPJ);
-        MMJAGKFGINL = false;
+        _isChasing = false;
         StopMoving();
         if (_sounds != null)
             _sounds.SetEnemyVisible(true);
     }
 
     private bool IsBusy() {
-        return this.APNOHKODOAM;
+        return this._isBusy;
     }
 
     public string GetLabel() {
@@ -322,28 +321,28 @@ public class EnemyStickman : EnemyBase {
         this.CJELNAGBIGF = CHPGEMDEODP.BIGPPMJDPDL;
         this.JBKHEJCJFPN = null;
         this.AKAACCINIDN = 15000f;
-        JGFGKNKAEJC(true);
+        SetDead(true);
     }
 
-    private void JGFGKNKAEJC(bool dead) {
+    private void SetDead(bool dead) {
         this._isDead = dead;
     }
 
     /// <summary>
     /// Alive while health is above zero.
     /// </summary>
-    private bool IJJFNEGAPLL() {
-        return this.OLEFFOBOHJD > 0;
+    private bool IsAlive() {
+        return this._health > 0;
     }
 
-    private void AEGCHLFJNAE() {
+    private void Die() {
         this.OnDie(false);
     }
 
     /// <summary>
     /// The frame's step: chase, then attack, until dead.
     /// </summary>
-    private void LDLFCPAIFDK() {
+    private void ChaseAndAttack() {
         if (this._isDead) {
             return;
         }
@@ -354,11 +353,11 @@ public class EnemyStickman : EnemyBase {
     /// <summary>
     /// The attack: one shot, then the chase resumes a frame later.
     /// </summary>
-    private System.Collections.IEnumerator PJHICJFNKKB(bool hasTarget, Transform target) {
-        this.CFKJLKCLMIK = true;
+    private System.Collections.IEnumerator AttackRoutine(bool hasTarget, Transform target) {
+        this._isAttacking = true;
         this.TryShoot();
         yield return null;
-        this.CFKJLKCLMIK = false;
+        this._isAttacking = false;
         this.ResumeChase();
     }
 

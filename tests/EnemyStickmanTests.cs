@@ -138,12 +138,12 @@ public class EnemyStickmanTests
         ES3.Save(AGHAPLONDLP.GJEMJIIIEJE + ((int)FirearmType.ThrowWeapon).ToString(), 3.9f);
         this.stickman.SetHitPoints(100f);
         this.stickman.GetDamage(1f, false);
-        Assert.Equal(10, Host.Get<int>(this.stickman, "OLEFFOBOHJD"));
+        Assert.Equal(10, Host.Get<int>(this.stickman, "_health"));
         for (int hit = 0; hit < 3; hit++)
         {
             this.stickman.GetDamage(1f, true);
         }
-        Assert.Equal(1, Host.Get<int>(this.stickman, "OLEFFOBOHJD"));
+        Assert.Equal(1, Host.Get<int>(this.stickman, "_health"));
         Assert.False(this.body.transform.IsDead());
 
         this.stickman.EnableHitZone();
@@ -174,9 +174,9 @@ public class EnemyStickmanTests
         this.head.SetActive(false);
         this.stickman.EnableHitZone();
         this.stickman.OnReset();
-        Assert.Equal(10, Host.Get<int>(this.stickman, "OLEFFOBOHJD"));
+        Assert.Equal(10, Host.Get<int>(this.stickman, "_health"));
         Assert.True(this.head.activeSelf);
-        Assert.False(Host.Get<bool>(this.stickman, "MMJAGKFGINL"));
+        Assert.False(Host.Get<bool>(this.stickman, "_isChasing"));
     }
 
     [Fact]
