@@ -8,7 +8,7 @@ public class EnemyBase : MonoBehaviour
     [SerializeField]
     public BloodType BloodType;
 
-    protected float _lastHitTime;
+    protected float _hitPoints;
 
     [SerializeField]
     public float _minDetectDist;
@@ -31,7 +31,7 @@ public class EnemyBase : MonoBehaviour
 
     public void SetHitPoints(float value)
     {
-        this._lastHitTime = value;
+        this._hitPoints = value;
     }
 
     /// <summary>
@@ -75,11 +75,11 @@ public class EnemyBase : MonoBehaviour
     /// <summary>
     /// Overrides that skip this base call also skip the death check.
     /// </summary>
-    public virtual void OnGetDamage(bool flag)
+    public virtual void OnGetDamage(bool fromThrownWeapon)
     {
-        if (this._lastHitTime <= 0f)
+        if (this._hitPoints <= 0f)
         {
-            this.OnDie(flag);
+            this.OnDie(fromThrownWeapon);
         }
     }
 
@@ -92,15 +92,15 @@ public class EnemyBase : MonoBehaviour
     }
 
     /// <summary>
-    /// Damage lands only while _lastHitTime is above zero. Later hits are ignored, so a kill goes
+    /// Damage lands only while _hitPoints is above zero. Later hits are ignored, so a kill goes
     /// through OnGetDamage once until the value is raised again.
     /// </summary>
-    public void GetDamage(float value, bool flag)
+    public void GetDamage(float value, bool fromThrownWeapon)
     {
-        if (this._lastHitTime > 0f)
+        if (this._hitPoints > 0f)
         {
-            this._lastHitTime -= value;
-            this.OnGetDamage(flag);
+            this._hitPoints -= value;
+            this.OnGetDamage(fromThrownWeapon);
         }
     }
 
@@ -144,7 +144,7 @@ public class EnemyBase : MonoBehaviour
         this._attackRange = value;
     }
 
-    public virtual void OnDie(bool flag)
+    public virtual void OnDie(bool instant)
     {
     }
 
