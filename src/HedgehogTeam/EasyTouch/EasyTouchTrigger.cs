@@ -68,7 +68,7 @@ namespace HedgehogTeam.EasyTouch
             {
                 // Redirected receivers without a target send nothing rather than falling back to
                 // gameObject.
-                if (!(receiver.gameObjectReceiver != null))
+                if (receiver.gameObjectReceiver == null)
                 {
                     return;
                 }
@@ -87,21 +87,21 @@ namespace HedgehogTeam.EasyTouch
                 {
                     if (receiver.enable && receiver.triggerType == TriggerKind.Object3D)
                     {
-                        bool flag = false;
+                        bool passes = false;
                         if (receiver.otherReceiver)
                         {
                             // Unlike the UI handlers, a redirected restricted receiver also passes
                             // here when gameObject is this object.
                             if (((receiver.gameObject == null || receiver.gameObject == base.gameObject) && receiver.restricted) || (receiver.gameObject != null && receiver.gameObject != base.gameObject && !receiver.restricted))
                             {
-                                flag = true;
+                                passes = true;
                             }
                         }
                         else if ((!receiver.otherReceiver && receiver.gameObject == null) || (receiver.gameObject != null && receiver.gameObject == base.gameObject))
                         {
-                            flag = true;
+                            passes = true;
                         }
-                        if (flag && receiver.eventName == gestureType)
+                        if (passes && receiver.eventName == gestureType)
                         {
                             // No touch data exists on this path, so null is passed on. Receivers
                             // are chosen by ownership only, never by picked object.
@@ -179,27 +179,25 @@ namespace HedgehogTeam.EasyTouch
 		/// gameObject or is owned by this object.
 		/// </summary>
 		private void TriggerUITap(TouchData data){
-            bool result = this.HasActiveReceiver(GestureType.Tap);
-			
-			if (result)
+			if (this.HasActiveReceiver(GestureType.Tap))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.Tap)
+						if (passes && easyTouchReceiver.eventName == GestureType.Tap)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -209,8 +207,7 @@ namespace HedgehogTeam.EasyTouch
         }
 
 		private void TriggerSwipeStart(TouchData data){
-            bool flag = this.HasActiveReceiver(GestureType.SwipeStart);
-            if (flag)
+            if (this.HasActiveReceiver(GestureType.SwipeStart))
             {
                 this.TriggerObjectReceivers(GestureType.SwipeStart, data);
             }
@@ -314,27 +311,25 @@ namespace HedgehogTeam.EasyTouch
 
         private void HandleTap(TouchData data)
         {
-            bool result = this.HasActiveReceiver(GestureType.Tap);
-
-            if (result)
+            if (this.HasActiveReceiver(GestureType.Tap))
             {
                 foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
                 {
                     if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
                     {
-                        bool flag = false;
+                        bool passes = false;
                         if (easyTouchReceiver.otherReceiver)
                         {
                             if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
                             {
-                                flag = true;
+                                passes = true;
                             }
                         }
                         else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
                         {
-                            flag = true;
+                            passes = true;
                         }
-                        if (flag && easyTouchReceiver.eventName == GestureType.Tap)
+                        if (passes && easyTouchReceiver.eventName == GestureType.Tap)
                         {
                             this.SendToReceiver(easyTouchReceiver, data);
                         }
@@ -357,27 +352,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleSimpleTap(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.SimpleTap);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.SimpleTap))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.SimpleTap)
+						if (passes && easyTouchReceiver.eventName == GestureType.SimpleTap)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -388,27 +381,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleDoubleTap(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.DoubleTap);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.DoubleTap))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.DoubleTap)
+						if (passes && easyTouchReceiver.eventName == GestureType.DoubleTap)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -419,27 +410,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleSwipe(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.Swipe);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.Swipe))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.Swipe)
+						if (passes && easyTouchReceiver.eventName == GestureType.Swipe)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -450,27 +439,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleTouchDown(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.TouchDown);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.TouchDown))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.TouchDown)
+						if (passes && easyTouchReceiver.eventName == GestureType.TouchDown)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -481,27 +468,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleTouchUp(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.TouchUp);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.TouchUp))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.TouchUp)
+						if (passes && easyTouchReceiver.eventName == GestureType.TouchUp)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -512,27 +497,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleDrag(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.Drag);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.Drag))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.Drag)
+						if (passes && easyTouchReceiver.eventName == GestureType.Drag)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -543,27 +526,25 @@ namespace HedgehogTeam.EasyTouch
 
 		private void HandleDragStart(TouchData data)
 		{
-			bool result = this.HasActiveReceiver(GestureType.DragStart);
-
-			if (result)
+			if (this.HasActiveReceiver(GestureType.DragStart))
 			{
 				foreach (EasyTouchTrigger.EasyTouchReceiver easyTouchReceiver in this.receivers)
 				{
 					if (easyTouchReceiver.enable && easyTouchReceiver.triggerType == EasyTouchTrigger.TriggerKind.UI)
 					{
-						bool flag = false;
+						bool passes = false;
 						if (easyTouchReceiver.otherReceiver)
 						{
 							if (easyTouchReceiver.gameObject == null && easyTouchReceiver.restricted || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject != base.gameObject && !easyTouchReceiver.restricted))
 							{
-								flag = true;
+								passes = true;
 							}
 						}
 						else if (!easyTouchReceiver.otherReceiver && easyTouchReceiver.gameObject == null || (easyTouchReceiver.gameObject != null && easyTouchReceiver.gameObject == base.gameObject))
 						{
-							flag = true;
+							passes = true;
 						}
-						if (flag && easyTouchReceiver.eventName == GestureType.DragStart)
+						if (passes && easyTouchReceiver.eventName == GestureType.DragStart)
 						{
 							this.SendToReceiver(easyTouchReceiver, data);
 						}
@@ -601,23 +582,22 @@ namespace HedgehogTeam.EasyTouch
 		private void ReleaseReceiverReferences(){
 			// Scans every trigger in the scene, not only this one. FindObjectsOfType skips
 			// inactive objects, so redirects held by inactive triggers keep pointing here.
-			EasyTouchTrigger[] array = UnityEngine.Object.FindObjectsOfType<EasyTouchTrigger>();
-			foreach (EasyTouchTrigger easyTouchTrigger in array)
+			foreach (EasyTouchTrigger easyTouchTrigger in UnityEngine.Object.FindObjectsOfType<EasyTouchTrigger>())
 			{
 				if (easyTouchTrigger.receivers != null)
 				{
-					for (int j = 0; j < easyTouchTrigger.receivers.Count; j++)
+					for (int i = 0; i < easyTouchTrigger.receivers.Count; i++)
 					{
-						if (easyTouchTrigger.receivers[j].otherReceiver && easyTouchTrigger.receivers[j].gameObjectReceiver == base.gameObject)
+						if (easyTouchTrigger.receivers[i].otherReceiver && easyTouchTrigger.receivers[i].gameObjectReceiver == base.gameObject)
 						{
-							easyTouchTrigger.receivers[j].gameObjectReceiver = null;
-							easyTouchTrigger.receivers[j].otherReceiver = false;
+							easyTouchTrigger.receivers[i].gameObjectReceiver = null;
+							easyTouchTrigger.receivers[i].otherReceiver = false;
 							// Restricted is set only where the receiver is empty or owned by its
 							// trigger, which keeps it passing the restricted branch of the
 							// filters.
-							if (easyTouchTrigger.receivers[j].gameObject == null || easyTouchTrigger.receivers[j].gameObject == easyTouchTrigger.gameObject)
+							if (easyTouchTrigger.receivers[i].gameObject == null || easyTouchTrigger.receivers[i].gameObject == easyTouchTrigger.gameObject)
 							{
-								easyTouchTrigger.receivers[j].restricted = true;
+								easyTouchTrigger.receivers[i].restricted = true;
 							}
 						}
 					}
