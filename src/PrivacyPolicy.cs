@@ -196,7 +196,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool IsPolicyActive()
 	{
-		return default(bool);
+		return false;
 	}
 
 	public bool HasAcceptedPolicy()
@@ -335,7 +335,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool IsGdprRegion()
 	{
-		return default(bool);
+		return false;
 	}
 
 	public static void AgreePolicyReset()
@@ -416,7 +416,7 @@ public class PrivacyPolicy : MonoBehaviour
 
 	public bool IsGoogleNoticeShown()
 	{
-		return default(bool);
+		return false;
 	}
 
 	public void OnClickAcceptStartPolicy()
