@@ -36,8 +36,8 @@ public class GameTests
         public override void OnUpdate() { this.calls.Add("Update"); }
         public override void OnEnableOverride() { this.calls.Add("Enable"); }
         public override void OnDisableOverride() { this.calls.Add("Disable"); }
-        public override void OnGetDamage(bool flag) { this.calls.Add("Damage"); base.OnGetDamage(flag); }
-        public override void OnDie(bool flag) { this.calls.Add("Die"); }
+        public override void OnGetDamage(bool fromThrownWeapon) { this.calls.Add("Damage"); base.OnGetDamage(fromThrownWeapon); }
+        public override void OnDie(bool instant) { this.calls.Add("Die"); }
     }
 
     [Fact]
